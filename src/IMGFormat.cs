@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Lists just two image formats, Tga and Jpg.
+/// </summary>
+public enum IMGFormat
+{ Tga, Jpg};
