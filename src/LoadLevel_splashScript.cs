@@ -28,9 +28,11 @@ public class LoadLevel_splashScript : MonoBehaviour {
 
         void show_ad()
         {
+            AdsManager.Instance.showBanner();
         }
         void hide_ads()
         {
+            AdsManager.Instance.hideBanner();
         }
         public void pass_loading_level(int level_number)
         {
