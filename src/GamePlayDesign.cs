@@ -1001,7 +1001,7 @@ public class GamePlayDesign : MonoBehaviour
         }
         else if (BtnNme == "watchvideo")
         {
-            
+            RewardedVideo();
         }
         else if (BtnNme == "close")
         {
@@ -1171,6 +1171,10 @@ public class GamePlayDesign : MonoBehaviour
         if(PlayerPrefs.GetInt("star"+(MainMenu.CurrentLevel-1))<= BodyTrigger.Star)
         {
             PlayerPrefs.SetInt("star" + (MainMenu.CurrentLevel - 1), BodyTrigger.Star);
+        }
+        if (PlayerPrefs.GetInt("levels") < MainMenu.CurrentLevel)
+        {
+            PlayerPrefs.SetInt("levels", MainMenu.CurrentLevel);
         }
         Invoke("Complete", 2f);
     }

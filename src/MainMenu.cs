@@ -101,6 +101,7 @@ public class MainMenu : MonoBehaviour
 
 
 
+        bikeIndex = CurrentBike = PlayerPrefs.GetInt("bikes");
         Bikes[PlayerPrefs.GetInt("bikes")].SetActive(true);
         StoreUpgradePanel.transform.GetChild(0).GetChild(PlayerPrefs.GetInt("bikes")).gameObject.SetActive(true);
 
