@@ -94,7 +94,7 @@ static class Scenes
             for (int i = 1; i <= 30; i++)
             {
                 var button = Btn("LevelButton" + (page * 30 + i), menu.LevelChildSelctionPanel[page], false);
-                foreach (var star in Children(button.gameObject, "Star", 3))
+                foreach (var star in Children(button.gameObject, button.name + "Star", 3))
                     star.AddComponent<Image>().sprite = menu.LevelStarSprite[0];
             }
 
