@@ -1,6 +1,6 @@
 // Stand-in for the AdColony SDK (not its code): the types its IAds interface names, and one client
 // that writes what it does to the log. An interstitial can be requested for a configured zone and
-// shown once.
+// shown.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -19,7 +19,6 @@ namespace AdColony
     public class InterstitialAd
     {
         public string Id, ZoneId;
-        public bool Expired;
     }
 
     public class AdColonyClient : IAds
@@ -51,11 +50,7 @@ namespace AdColony
             OnRequestInterstitial?.Invoke(ad);
         }
 
-        public void ShowAd(InterstitialAd ad)
-        {
-            Log(ad.Expired ? "interstitial " + ad.Id + " expired" : "interstitial " + ad.Id + " shown");
-            ad.Expired = true;
-        }
+        public void ShowAd(InterstitialAd ad) => Log("interstitial " + ad.Id + " shown");
 
         public Zone GetZone(string zoneId) => zones.Contains(zoneId) ? new Zone { Identifier = zoneId } : null;
         public AppOptions GetAppOptions() => options;
@@ -64,7 +59,7 @@ namespace AdColony
         public string GetUserID() => null;
         public void SendCustomMessage(string type, string content) => Log("message " + type);
         public void LogInAppPurchase(string transactionId, string productId, int purchasePriceMicro, string currencyCode) => Log("purchase " + productId);
-        public void CancelAd(InterstitialAd ad) => ad.Expired = true;
+        public void CancelAd(InterstitialAd ad) => Log("interstitial " + ad.Id + " cancelled");
         public void DestroyAd(string id) => Log("destroyed " + id);
     }
 }
