@@ -107,6 +107,7 @@ public class MainMenu : MonoBehaviour
 
         Handle.interactable = PlayerPrefs.GetString("control") == "true" ? true : false;
         Gravity.interactable = PlayerPrefs.GetString("control") == "true" ? false : true;
+        isControl = Handle.interactable;
        
 
 
