@@ -81,15 +81,14 @@ public class LevelTests
     public void TiltSteersOnlyInTiltModeAndTheModeIsSaved()
     {
         string dir = Game.NewFolder();
+        string ride = "call MainMenu.LevelSelection 1\nwait 4\ncall GamePlayDesign.LeftButton true\ntilt 1\nwait 0.2\nshow Bike1\n";
         string output = Game.Run(Game.Started + "tilt 1\nwait 0.2\nshow Bike1\n", dir);
         Assert.Equal(0, output.After("show Bike1").Vector("spin")[2]);
-        output = Game.Run(Game.ToMenu + "call MainMenu.MainMenuButtons control\nshow TiltImage\nprefs\n"
-            + "call MainMenu.LevelSelection 1\nwait 4\ncall GamePlayDesign.LeftButton true\ntilt 1\nwait 0.2\nshow Bike1\n", dir);
+        output = Game.Run(Game.ToMenu + "call MainMenu.MainMenuButtons control\nshow TiltImage\nprefs\n" + ride, dir);
         Assert.Contains("TiltImage: active", output.After("show TiltImage"));
         Assert.Contains("control=\"true\"", output.After("prefs"));
         Assert.True(output.After("show Bike1").Vector("spin")[2] < 0);
-        output = Game.Run(Game.ToMenu + "call MainMenu.MainMenuButtons control\nshow ButtonsImage\nprefs\n"
-            + "call MainMenu.LevelSelection 1\nwait 4\ncall GamePlayDesign.LeftButton true\ntilt 1\nwait 0.2\nshow Bike1\n", dir);
+        output = Game.Run(Game.ToMenu + "call MainMenu.MainMenuButtons control\nshow ButtonsImage\nprefs\n" + ride, dir);
         Assert.Contains("ButtonsImage: active", output.After("show ButtonsImage"));
         Assert.Contains("control=\"false\"", output.After("prefs"));
         Assert.True(output.After("show Bike1").Vector("spin")[2] > 0);
