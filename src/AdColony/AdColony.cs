@@ -67,7 +67,7 @@ namespace AdColony
         None = 0,
         Badge = 0x1,
         Sound = 0x2,
-        Alert = 0x3
+        Alert = 0x4
     };
 
     [Flags]
