@@ -904,7 +904,7 @@ public class GamePlayDesign : MonoBehaviour
         {
 			if (!LevelPausePanel.activeSelf && !LevelFailPanel.activeSelf && LevelCompletePanel.activeSelf==false) {
 				LevelPause ();
-			} else {
+			} else if (LevelPausePanel.activeSelf) {
 				LevelResume ();
 			}
             
