@@ -1153,6 +1153,7 @@ public class GamePlayDesign : MonoBehaviour
 		HUD.SetActive(true);
 		LevelPausePanel.SetActive(false);
 		Time.timeScale = 1;
+		CancelInvoke("TimeScaleZero");
 
 	}
 

@@ -227,6 +227,8 @@ namespace UnityEngine
 
         internal static void Invoke(MonoBehaviour owner, string method, float time) => invokes.Add((owner, method, Time.time + time));
 
+        internal static void CancelInvoke(MonoBehaviour owner, string method) => invokes.RemoveAll(i => i.owner == owner && i.method == method);
+
         internal static void DestroyLater(Object obj, float t) => doomed.Add((obj, Time.time + t));
 
         internal static void DestroyNow(Object obj)
