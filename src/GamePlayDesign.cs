@@ -1102,7 +1102,7 @@ public class GamePlayDesign : MonoBehaviour
                 set_loading_text(loading_text, string.Empty);
             }
 
-            yield return new WaitForSeconds(0.0f);
+            yield return new WaitForSeconds(0.1f);
             
         }
         StopAllCoroutines();

@@ -566,10 +566,10 @@ public class MainMenu : MonoBehaviour
                 set_loading_text(loading_text, string.Empty);
             }
 
-            yield return new WaitForSeconds(0f);
+            yield return new WaitForSeconds(0.1f);
         }
 
-        StopAllCoroutines();
+        StopCoroutine("loadingVideo_text");
     }
     void set_loading_text (Text tex,string st)
     {

@@ -60,7 +60,7 @@ public class AdsTests
     public void RewardedVideoPaysCoinsInTheMenuAndBringsBackContinueInALevel()
     {
         string output = Game.Run(Game.ToMenu + "call MainMenu.MainMenuButtons reward\nshow Coins\nwait 0.3\nshow VideoText\n"
-            + "wait 0.5\nshow VideoText\nprefs\n"
+            + "wait 3.5\nshow VideoText\nprefs\n"
             // A level entered with no lives offers the video instead of continue.
             + "load scene2\nwait 1\ntouch landmine Bike1\nwait 1\nshow Continue\ncall GamePlayDesign.GameButtonDesign watchvideo\n"
             + "show Continue\nshow WatchVideo\n");
