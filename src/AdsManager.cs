@@ -56,7 +56,7 @@ public class AdsManager
         interstitial.LoadAd(new AdRequest());
     }
     /// <summary>Shows the interstitial if it has loaded, and asks for the next one.</summary>
-    public void ShowInterstitail()
+    public void ShowInterstitial()
     {
         if (interstitial.IsLoaded())
             interstitial.ShowInterstitial();
@@ -65,19 +65,19 @@ public class AdsManager
 
     public void LevelQuit()
     {
-        ShowInterstitail();
+        ShowInterstitial();
     }
     public void LevelPause()
     {
-        ShowInterstitail();
+        ShowInterstitial();
     }
     public void LevelComplete()
     {
-        ShowInterstitail();
+        ShowInterstitial();
     }
     public void LevelFailed()
     {
-        ShowInterstitail();
+        ShowInterstitial();
     }
     #endregion
 
@@ -146,7 +146,7 @@ public class AdsManager
     #endregion
 
     #region Unity Ads, Heyzap, AppLovin
-    public void InitUnityadd(string id)
+    public void InitUnityAds(string id)
     {
         unityAds.Start(id);
         unityAds.Load("video");
@@ -190,11 +190,11 @@ public class AdsManager
     {
         appLovin.Show("interstitial");
     }
-    public void LoadApLovinRewardedVideo()
+    public void LoadAppLovinRewardedVideo()
     {
         appLovin.Load("rewarded video");
     }
-    public void ShowApLovinRewardedVideo()
+    public void ShowAppLovinRewardedVideo()
     {
         RewardedVideoEnded(appLovin.Show("rewarded video"));
     }

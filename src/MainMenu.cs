@@ -617,7 +617,7 @@ public class MainMenu : MonoBehaviour
                 AdsManager.Instance.hideBanner();
 				if (PlayerPrefs.GetInt("removeAds") != 1)
 				{
-					AdsManager.Instance.ShowInterstitail();
+					AdsManager.Instance.ShowInterstitial();
 				}
             }
         }
@@ -631,7 +631,7 @@ public class MainMenu : MonoBehaviour
             AdsManager.Instance.hideBanner();
             if (PlayerPrefs.GetInt("removeAds") != 1)
             {
-                AdsManager.Instance.ShowInterstitail();
+                AdsManager.Instance.ShowInterstitial();
             }
         }
     }

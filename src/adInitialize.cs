@@ -68,7 +68,7 @@ public class adInitialize : MonoBehaviour {
 
             AdsManager.Instance.initAdmobBanner (BannerId);
 			AdsManager.Instance.initAdmobInterstitial (InterstitialId);
-			AdsManager.Instance.InitUnityadd(unityid);
+			AdsManager.Instance.InitUnityAds(unityid);
 			AdsManager.Instance.InitHeyzap(heyzappid);
 
 			// AppLovin is initialized before its interstitial and rewarded video are loaded.
@@ -80,7 +80,7 @@ public class adInitialize : MonoBehaviour {
             AdsManager.Instance.initMediumNativeAd(mediumNativeID, mediumwidth, mediumheight, mediumNativePosition);
             AdsManager.Instance.initLargeNativeAd(largeNativeID, largewidth, largeheight, largeNativePosition);
 
-			AdsManager.Instance.LoadApLovinRewardedVideo ();
+			AdsManager.Instance.LoadAppLovinRewardedVideo ();
 		
 			initializeOnce = false;
 
@@ -166,7 +166,7 @@ public class adInitialize : MonoBehaviour {
     }
 	public void showAdmobInterstitial()
 	{
-        AdsManager.Instance.ShowInterstitail();
+        AdsManager.Instance.ShowInterstitial();
 
 	}
 
@@ -194,7 +194,7 @@ public class adInitialize : MonoBehaviour {
 
     public void showRewardedApplovin()
     {
-      AdsManager.Instance.ShowApLovinRewardedVideo() ;
+      AdsManager.Instance.ShowAppLovinRewardedVideo() ;
 
 	}
 	public void showHeyzap()
