@@ -56,7 +56,7 @@ public class MainMenu : MonoBehaviour
     public Text LivesText;
 
     private int bikeIndex;
-    public static bool isAcceleormeter;
+    public static bool isAccelerometer;
     public GameObject PriceBar;
   
 
@@ -120,13 +120,13 @@ public class MainMenu : MonoBehaviour
         {
             ControlImage[0].SetActive(true);
             ControlImage[1].SetActive(false);
-            isAcceleormeter = false;
+            isAccelerometer = false;
         }
         else
         {
             ControlImage[0].SetActive(false);
             ControlImage[1].SetActive(true);
-            isAcceleormeter = true;
+            isAccelerometer = true;
         }
 
         if (PlayerPrefs.GetInt("music") == 0)
@@ -217,7 +217,7 @@ public class MainMenu : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            BackPressOPerations();
+            BackPressOperations();
         }
 
         if (PlayerPrefs.GetInt("UnlockBikes") == 1)
@@ -321,7 +321,7 @@ public class MainMenu : MonoBehaviour
         else if (ButtonName == "back")
         {
 
-            BackPressOPerations();
+            BackPressOperations();
         }
         else if (ButtonName == "control")
         {
@@ -337,13 +337,13 @@ public class MainMenu : MonoBehaviour
             {
                 ControlImage[0].SetActive(true);
                 ControlImage[1].SetActive(false);
-                isAcceleormeter = false;
+                isAccelerometer = false;
             }
             else
             {
                 ControlImage[0].SetActive(false);
                 ControlImage[1].SetActive(true);
-                isAcceleormeter = true;
+                isAccelerometer = true;
             }
 
         }
@@ -436,7 +436,7 @@ public class MainMenu : MonoBehaviour
         }
         else if (ButtonName == "sound")
         {
-            BackPressOPerations();
+            BackPressOperations();
         }
         else if (ButtonName == "purchase")
         {
@@ -638,7 +638,7 @@ public class MainMenu : MonoBehaviour
 
 
 
-    void BackPressOPerations()
+    void BackPressOperations()
     {
 
 

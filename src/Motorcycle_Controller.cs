@@ -39,7 +39,7 @@ public class Motorcycle_Controller : MonoBehaviour
             body.AddForce(body.velocity * -brakePower, ForceMode.Force);
 
         // Left leans back and right leans forward; the tilt's x does the same in tilt mode.
-        float lean = MainMenu.isAcceleormeter ? Input.acceleration.x : (isRightBtn ? 1 : 0) - (isLeftBtn ? 1 : 0);
+        float lean = MainMenu.isAccelerometer ? Input.acceleration.x : (isRightBtn ? 1 : 0) - (isLeftBtn ? 1 : 0);
         if (lean != 0)
             body.AddTorque(new Vector3(0, 0, -lean * leanPower), ForceMode.Force);
 
