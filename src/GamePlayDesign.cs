@@ -959,14 +959,14 @@ public class GamePlayDesign : MonoBehaviour
         AdsManager.Instance.LevelFailed();
     }
 
-    public void GameButtonDesign(string BtnNme)
+    public void GameButtonDesign(string ButtonName)
     {
-        if (BtnNme == "home")
+        if (ButtonName == "home")
         {
             LevelPanel = true;
             Application.LoadLevel(0);
         }
-        else if (BtnNme == "restart")
+        else if (ButtonName == "restart")
         {
             MainMenu.Currentlives = MainMenu.CurrentBike == 0?2: MainMenu.CurrentBike==1?4:8;
             BodyTrigger.Star = 0;
@@ -977,7 +977,7 @@ public class GamePlayDesign : MonoBehaviour
             Application.LoadLevel(Application.loadedLevel);
             LevelCompleteCam.SetActive(false);
         }
-        else if (BtnNme == "next")
+        else if (ButtonName == "next")
         {
             isLevelComplete = true;
             isCheckPointCollected = false;
@@ -986,7 +986,7 @@ public class GamePlayDesign : MonoBehaviour
 			isStar[2] = false;
             Application.LoadLevel(0);
         }
-        else if (BtnNme == "continue")
+        else if (ButtonName == "continue")
         {
             if(isCheckPointCollected == false)
             {
@@ -999,18 +999,18 @@ public class GamePlayDesign : MonoBehaviour
             MainMenu.Currentlives--;
             Application.LoadLevel(Application.loadedLevel);
         }
-        else if (BtnNme == "watchvideo")
+        else if (ButtonName == "watchvideo")
         {
             RewardedVideo();
         }
-        else if (BtnNme == "close")
+        else if (ButtonName == "close")
         {
             LevelFailPanel.transform.GetChild(7).gameObject.SetActive(false);
         }
-        else if (BtnNme == "link1")
+        else if (ButtonName == "link1")
         {
         }
-        else if (BtnNme == "link2")
+        else if (ButtonName == "link2")
         { }
       
 
