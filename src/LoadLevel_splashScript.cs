@@ -8,7 +8,7 @@ public class LoadLevel_splashScript : MonoBehaviour {
 		public AsyncOperation asyncOpr;
         public bool is_splash;
         private static bool is_showad = true;
-        float load_started_value = 0.01f;
+        float load_step = 0.01f;
         float load_val;
         public static LoadLevel_splashScript instance;
         void OnEnable() {
@@ -36,7 +36,7 @@ public class LoadLevel_splashScript : MonoBehaviour {
         }
         public void pass_loading_level(int level_number)
         {
-            load_started_value = 0.01f;
+            load_step = 0.01f;
             StartCoroutine(load_level_number(level_number));
         }
 
@@ -46,7 +46,7 @@ public class LoadLevel_splashScript : MonoBehaviour {
             while (load_val < 1f)
             {
 
-                load_val += load_started_value;
+                load_val += load_step;
                 if (slider)
                 {
                     slider.value = load_val;
