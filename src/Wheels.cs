@@ -49,19 +49,6 @@ public class Wheels : MonoBehaviour
 
         if (isFanOn2)
         {
-            float force = 0.0f;
-
-            if (transform.parent.GetComponent<Motorcycle_Controller>().accelerate)
-            {
-                force = 0.1f;
-
-
-            }
-            else
-            {
-                force = 0f;
-            }
-
             // Pushes the body back by 10 each step, whatever the throttle.
             transform.parent.GetComponent<Motorcycle_Controller>().body.AddForce(new Vector3(-10, 0, 0), ForceMode.Impulse);
 

@@ -62,7 +62,6 @@ public class adInitialize : MonoBehaviour {
         Invoke("NextLevel", 5);
         // Invoke's delay runs on scaled time, so at a time scale of 0 NextLevel would never fire.
         Time.timeScale = 1;
-        AdsManager adsmanager = AdsManager.Instance;
 		if (initializeOnce) {
 			AdsManager.BannerAtLeft = true;
 
