@@ -105,8 +105,8 @@ public class MainMenu : MonoBehaviour
         Bikes[PlayerPrefs.GetInt("bikes")].SetActive(true);
         StoreUpgradePanel.transform.GetChild(0).GetChild(PlayerPrefs.GetInt("bikes")).gameObject.SetActive(true);
 
-        Handle.interactable = PlayerPrefs.GetString("control") == "true" ? true : false;
-        Gravity.interactable = PlayerPrefs.GetString("control") == "true" ? false : true;
+        Handle.interactable = PlayerPrefs.GetString("control") == "true";
+        Gravity.interactable = PlayerPrefs.GetString("control") != "true";
         isControl = Handle.interactable;
        
 
