@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads plug-in (not its code): the types the first commit's client
+// Stand-in for the Google Mobile Ads plug-in (not its code): the types the project's client
 // interfaces name, and one client for banners, interstitials and native express views that
 // writes what it does to the log.
 using System;
